@@ -9,14 +9,14 @@ public class UserDefinedFunctions
   public static IEnumerable Streaming()
   {
      int[] x = new int[30000];
-     // Values run from 1 to 30000.
-     for (int i = 0; i < 30000; i++) x[i] = (i+1);
+     // Values run from 0 to 29999.
+     for (int i = 0; i < 30000; i++) x[i] = i;
      return x;
   }
   public static void FillRow(Object obj, out int intCol)
   {
      intCol = (int)obj;
-     // Each sleep delays the row being filled, so output stalls after 9999 and 19999 rows.
+     // Each sleep delays the row being filled, so output stalls before the first row and after 10000 and 20000 rows.
      if (intCol == 10000 || intCol == 0 || intCol == 20000) Thread.Sleep(100000);
   }
 }
