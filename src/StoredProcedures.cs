@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Microsoft.SqlServer.Server;
 using System.Threading;
-	public class StoredProcedures
+public class StoredProcedures
 {
 [SqlProcedure]
 public static void Pipeline()
@@ -20,7 +20,7 @@ public static void Pipeline()
     for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
     // The counter is long because ten billion exceeds int range. The spin holds the CPU between
     // the first 10000 rows and the rest.
-    for (long num = 0, spin = 0; num < 10000000000; num ++) { spin ++; }
+    for (long num = 0, spin = 0; num < 10000000000; num++) { spin++; }
     for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
     for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
     pipe.SendResultsEnd();
