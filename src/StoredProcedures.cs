@@ -17,12 +17,12 @@ public static void Pipeline()
     SqlPipe pipe = SqlContext.Pipe;
     pipe.SendResultsStart(record);
 
-    for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
+    for (int i = 0; i < 10000; i++) { pipe.SendResultsRow(record); }
     // The counter is long because ten billion exceeds int range. The spin holds the CPU between
     // the first 10000 rows and the rest.
-    for (long num = 0, spin = 0; num < 10000000000; num++) { spin++; }
-    for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
-    for (int num = 0; num < 10000; num++) { pipe.SendResultsRow(record); }
+    for (long i = 0, spin = 0; i < 10000000000; i++) { spin++; }
+    for (int i = 0; i < 10000; i++) { pipe.SendResultsRow(record); }
+    for (int i = 0; i < 10000; i++) { pipe.SendResultsRow(record); }
     pipe.SendResultsEnd();
     // Sleeps after the result set has ended, while the call stays open.
     Thread.Sleep(10000);
