@@ -8,10 +8,10 @@ public class UserDefinedFunctions
   [SqlFunction(FillRowMethodName="FillRow",TableDefinition="num int")]
   public static IEnumerable Streaming()
   {
-     int[] x = new int[30000];
+     int[] values = new int[30000];
      // Values run from 0 to 29999.
-     for (int i = 0; i < 30000; i++) x[i] = i;
-     return x;
+     for (int i = 0; i < 30000; i++) values[i] = i;
+     return values;
   }
   public static void FillRow(Object obj, out int intCol)
   {
