@@ -10,7 +10,7 @@ public class UserDefinedFunctions
   {
      int[] values = new int[30000];
      // Values run from 0 to 29999.
-     for (int i = 0; i < 30000; i++) values[i] = i;
+     for (int i = 0; i < values.Length; i++) values[i] = i;
      return values;
   }
   public static void FillRow(Object obj, out int intCol)
